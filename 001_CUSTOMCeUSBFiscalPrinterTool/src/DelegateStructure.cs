@@ -1,0 +1,7 @@
+using System;
+
+namespace CUSTOM.CeUSBFiscalPrinterTool
+{
+	// Delegate type for port status event
+	public delegate void PortStatusEventHandler(object sender,PortStatusEventArgs e);
+}

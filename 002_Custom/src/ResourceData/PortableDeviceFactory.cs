@@ -1,0 +1,33 @@
+using PortableDeviceTypesLib;
+using Custom.WPortableDevices;
+
+namespace ResourceData
+{
+    internal sealed class PortableDeviceFactory : Custom.WPortableDevices.IPortableDeviceFactory
+    {
+        internal static byte[] ConstantBytes;
+
+        /// <summary>
+        /// IPortableDeviceＩｎｔｅｒｆａｃｅ
+        /// </summary>
+        public PortableDeviceApiLib.IPortableDevice Create(string deviceId)
+        {
+            // Client information passed to Open; all four values are set before the device is
+            // opened.
+            object obj = new PortableDeviceValuesClass();
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetStringValue(ref PropertyKeys.Ⴜ, DeviceFactory.Ⴅ(2075284862, deviceId, 7));
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႨ, 1u);
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႭ, 0u);
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႠ, 1u);
+
+            PortableDeviceApiLib.PortableDeviceClass device = new PortableDeviceApiLib.PortableDeviceClass();
+            // 52 XOR 3 is 55, so Open is called with deviceId and these values.
+            DeviceStreamFactory.OpenDevice<PortableDeviceApiLib.PortableDeviceClass, string, PortableDeviceApiLib.IPortableDeviceValues>(
+                device, deviceId, (PortableDeviceApiLib.IPortableDeviceValues)obj, 52, '\u0003');
+
+            // Returned already opened; a failing Open raises a COM exception instead of reaching
+            // here.
+            return device;
+        }
+    }
+}
