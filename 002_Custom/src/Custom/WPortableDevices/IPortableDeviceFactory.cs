@@ -1,0 +1,10 @@
+namespace Custom.WPortableDevices
+{
+    /// <summary>
+    /// Opens a portable device by its ID.
+    /// </summary>
+    internal interface IPortableDeviceFactory
+    {
+        PortableDeviceApiLib.IPortableDevice Create(string deviceId);
+    }
+}
