@@ -134,6 +134,9 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
                 // The title is applied last. An empty or missing title keeps the current caption.
                 InitializeTitle(Re6Cache.Current.GetTitleElement(node));
             }
+
+            if (DO_WRITE_MAP_XML)
+                WrteMapXml();
 		}
 
         /// <summary>

@@ -96,11 +96,9 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
             // Extract the current culture
             Re6Cache.culture = Thread.CurrentThread.CurrentUICulture.Name;
 
-            // Gets the main module path
-            Process process = Process.GetCurrentProcess();
             // Resource files are looked for next to the executable, not in the current working
             // directory.
-            String appPath = Path.GetDirectoryName(process.MainModule.FileName);
+            String appPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
             // Build the resource filename with it-IT as default language
             String resFilename = "";
             // The it-IT file is tried first. When it exists it is used for every UI culture, so
