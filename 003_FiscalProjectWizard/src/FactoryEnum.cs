@@ -8,6 +8,7 @@ namespace FiscalProjectWizard
         CUSTOM = 0,
         FASY = 1,
         SYSTEM = 2,
+        BELTEVIO = 3,
         UNKNOWN = 99
     }
 }

@@ -44,7 +44,7 @@ namespace FiscalProjectWizard
             s.MulticastLoopback = false; s.ReceiveTimeout = 250; s.SendTimeout = GlobalConst.EthReadingTimeout/3;
             s.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 
-            IPEndPoint udpSendPoint = new IPEndPoint(IPAddress.Broadcast, GlobalConst.PRINTER_UDP_RXPORT);
+            IPEndPoint udpSendPoint = new IPEndPoint(IPAddress.Parse(GlobalConst.BROADCAST_IP), GlobalConst.PRINTER_UDP_RXPORT);
             EndPoint senderRemote = new IPEndPoint(IPAddress.Broadcast, 0);
             try
             {

@@ -29,7 +29,7 @@ namespace FiscalProjectWizard
         internal const int EthReadingTimeout = 3000;
 
         // Indirizzo di broadcast
-        internal const string BROADCAST_IP = "255.255.255.255";
+        internal static string BROADCAST_IP = ConfigurationManager.AppSettings["BroadcastIP"];
 
         // Port number to send/receive UDP
         internal const int PRINTER_UDP_RXPORT = 15021;  // Contatta una stampante 

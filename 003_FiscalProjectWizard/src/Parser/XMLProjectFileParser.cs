@@ -159,8 +159,9 @@ namespace FiscalProjectWizard.Parser
                         for (int filePathsIndex = 0; filePathsIndex < filePaths.Length; filePathsIndex++)
                         {
                             // A file that is not a valid image throws OutOfMemoryException and
-                            // ends the whole call.
-                            previewImages.Add(Image.FromFile(filePaths[filePathsIndex]));
+                            // ends the whole call. GDI+ opens the path itself, so the backslashes
+                            // become this system's separator.
+                            previewImages.Add(Image.FromFile(filePaths[filePathsIndex].Replace('\\', Path.DirectorySeparatorChar)));
                         }
                         projectItem.PreviewImages = previewImages.ToArray();
                         //Add to Project Item

@@ -348,9 +348,8 @@ namespace FiscalProjectWizard.PrinterCodePages
                     // surrogate half, so one emoji becomes "??".
                     if (Convert.ToInt32(carValues[i]) <= Int16.MaxValue)
                     {
-                        // GetAsciiValue passes only values below 128 and returns 63 for everything
-                        // else, so the code page table plays no part in encoding. For example, "é"
-                        // (233) is sent as 63 even though the table lists byte 130 for it.
+                        // GetAsciiValue passes values below 128 and looks the others up in the code
+                        // page table. For example, "é" (233) is sent as byte 130.
                         byteList.Add(GetAsciiValue(Convert.ToInt16(carValues[i])));
                     }
                     else
@@ -377,7 +376,7 @@ namespace FiscalProjectWizard.PrinterCodePages
             if (!string.IsNullOrEmpty(text))
             {
                 // These six accented letters are reduced to their base letter before encoding,
-                // because the byte conversion would otherwise turn them into '?'. For example,
+                // because the ASCII decoding below would otherwise turn them into '?'. For example,
                 // "città" becomes "citta". Accented letters not listed here, such as "ü" or "ñ",
                 // still become '?'. The replacements are case-sensitive, so "È" is not changed.
                 text = text.Replace("à", "a");
@@ -387,8 +386,7 @@ namespace FiscalProjectWizard.PrinterCodePages
                 text = text.Replace("ò", "o");
                 text = text.Replace("ù", "u");
 
-                // Every byte from GetTranslatedBytesFromText is below 128 or equals 63, so
-                // Encoding.ASCII decodes each one without falling back. The result has the same
+                // Encoding.ASCII decodes each byte from 128 up as '?', so the result has the same
                 // number of chars as the text after replacement.
                 string convertedValue = Encoding.ASCII.GetString(GetTranslatedBytesFromText(text));
                 stringBuilder.Append(convertedValue);
@@ -445,6 +443,16 @@ namespace FiscalProjectWizard.PrinterCodePages
                 // Convert.ToByte throws on a negative short. Callers only pass values converted
                 // from chars, which are never negative.
                 return Convert.ToByte(unicodeVal);
+            }
+
+            // The first item whose code point matches gives the byte. This loop throws
+            // NullReferenceException if InitializeCustomEncoding was never called.
+            for (int arrIndex = 0; arrIndex < codePageList.Length; arrIndex++)
+            {
+                if (codePageList[arrIndex].UnicodeValue == unicodeVal)
+                {
+                    return codePageList[arrIndex].AsciiValue;
+                }
             }
 
             // Robe non conosciute

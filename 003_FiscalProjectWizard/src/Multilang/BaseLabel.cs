@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+namespace FiscalProjectWizard.Multilang
+{
+    /// <summary>
+    /// A Label that is marked as translatable. Translatable defaults to true, so the label's text
+    /// is translated unless this is turned off.
+    /// </summary>
+    public class BaseLabel : Label, ITranslatable
+    {
+        #region Data
+
+        private bool translatable = true;
+
+        #endregion Data
+
+        #region Interface Implementing
+
+        #region ITranslatable Implementing
+        /// <summary>
+        /// Gets/Sets whether the control text is translated
+        /// </summary>
+        public bool Translatable
+        {
+            get
+            {
+                return this.translatable;
+            }
+            set
+            {
+                this.translatable = value;
+            }
+        }
+
+        #endregion ITranslatable Implementing
+
+        #endregion Interface Implementing
+
+    }
+}
