@@ -49,7 +49,8 @@ namespace Tests
                     seen.Add(form);
                     if (form.GetType().Name == "MessageBoxForm")
                         messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
-                    handler(form);
+                    // Answered after the tick returns, so that a dialog it opens is seen too.
+                    form.BeginInvoke(new Action(() => handler(form)));
                 }
             };
             timer.Start();

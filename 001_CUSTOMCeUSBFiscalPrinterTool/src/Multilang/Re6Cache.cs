@@ -98,7 +98,7 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
 
             // Resource files are looked for next to the executable, not in the current working
             // directory.
-            String appPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            String appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             // Build the resource filename with it-IT as default language
             String resFilename = "";
             // The it-IT file is tried first. When it exists it is used for every UI culture, so

@@ -24,7 +24,7 @@ namespace FiscalProjectWizard.Multilang
         {
             Re6Cache.culture = Thread.CurrentThread.CurrentUICulture.Name;
 
-            String appPath = Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory);
+            String appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             // it-IT is tried first, then the current culture, then the generic xx-XX file.
             foreach (String fileCulture in new String[] { "it-IT", Re6Cache.culture, "xx-XX" })
             {
