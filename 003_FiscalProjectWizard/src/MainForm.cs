@@ -18,9 +18,9 @@ namespace FiscalProjectWizard
         {
             InitializeComponent();
 
-            this.Load += async (snd, ea) =>
+            // Once the window is up, the search runs off the UI thread while the wait dialog shows.
+            this.Shown += async (snd, ea) =>
             {
-                // The search runs off the UI thread while the wait dialog shows.
                 this.waitOperation.Show(this);
                 List<Printer> printers = await Task.Run(() => SearchPrinters());
                 this.waitOperation.CloseDialog();
