@@ -59,6 +59,17 @@ namespace PortableDeviceApiLib
             }
             return devices;
         }
+
+        /// <summary>
+        /// The device of the ID; an unknown ID throws, as the COM calls do.
+        /// </summary>
+        internal static string[] Find(List<string[]> devices, string id)
+        {
+            string[] device = devices.Find(d => d[0] == id);
+            if (device == null)
+                throw new COMException("Device not found", unchecked((int)0x80070490));
+            return device;
+        }
     }
 
     public class PortableDeviceManagerClass : IPortableDeviceManager
@@ -82,9 +93,7 @@ namespace PortableDeviceApiLib
 
         public void GetDeviceFriendlyName(string pszPnPDeviceID, ushort[] pDeviceFriendlyName, ref uint pcchDeviceFriendlyName)
         {
-            string[] device = devices.Find(d => d[0] == pszPnPDeviceID);
-            if (device == null)
-                throw new COMException("Device not found", unchecked((int)0x80070490));
+            string[] device = DeviceFile.Find(devices, pszPnPDeviceID);
             // The length counts the terminating zero, as the COM call does.
             string name = device.Length > 1 ? device[1] : string.Empty;
             if (pDeviceFriendlyName != null)
@@ -100,9 +109,7 @@ namespace PortableDeviceApiLib
     {
         public void Open(string pszPnPDeviceID, IPortableDeviceValues pClientInfo)
         {
-            string[] device = DeviceFile.Read().Find(d => d[0] == pszPnPDeviceID);
-            if (device == null)
-                throw new COMException("Device not found", unchecked((int)0x80070490));
+            string[] device = DeviceFile.Find(DeviceFile.Read(), pszPnPDeviceID);
             if (device.Length > 2 && device[2] == "refuse")
                 throw new COMException("The device does not answer MTP", unchecked((int)0x8007001F));
         }
