@@ -227,6 +227,8 @@ namespace Tests
                 "<BaseDataGridView Name='dataGridViewDevicesList.ColumnName' Value='Nome' />" +
                 "<BaseMenuStrip Name='menuStrip.fileToolStripMenuItem' Value='&amp;Archivio' />" +
                 "<BaseMenuStrip Name='menuStrip.exitToolStripMenuItem' Value='&amp;Esci' />" +
+                "</Map><Map Name='BoxForm' Value=''>" +
+                "<BaseGroupBox Name='groupBoxKept' Value='x' /><BaseButton Name='buttonKept' Value='x' />" +
                 "</Map><String Name='InfoMsg9'>Ricerca dispositivi USB</String></Resources>");
             try
             {
@@ -246,6 +248,16 @@ namespace Tests
                     Assert.Equal("Ricerca dispositivi USB", UI.Find<RichTextBox>(translated, "textBoxShell").Lines[0]);
                     Assert.Equal("1. CHECK PREREQUISITES", UI.Find<Button>(translated, "buttonCheckPrerequisites").Text);
                 }
+
+                // A control whose Translatable flag is off keeps its text, and so do its children.
+                using (BaseForm boxForm = new BaseForm { Name = "BoxForm" })
+                {
+                    BaseGroupBox box = new BaseGroupBox { Name = "groupBoxKept", Text = "kept", Translatable = false };
+                    box.Controls.Add(new BaseButton { Name = "buttonKept", Text = "kept" });
+                    boxForm.Controls.Add(box);
+                    boxForm.Show();
+                    Assert.Equal(new[] { "kept", "kept" }, new[] { box.Text, box.Controls[0].Text });
+                }
             }
             finally
             {
@@ -255,9 +267,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Re6CacheTakesItItThenTheCultureThenXxXxThenTheBuiltInTexts()
+        public void Re6CacheTakesTheCultureThenItItThenXxXxThenTheBuiltInTexts()
         {
-            string[] cultures = { "it-IT", "fr-FR", "xx-XX" };
+            string[] cultures = { "fr-FR", "it-IT", "xx-XX" };
             try
             {
                 foreach (string culture in cultures)

@@ -250,10 +250,8 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
 
             logBuilder.Append(string.Format("{0} CeFiscalPrinter Tool Report - {1}{2}", DateTime.Now,
                 Assembly.GetExecutingAssembly().GetName().Version.ToString(), Environment.NewLine));
-            // These lines record whether the OS major and minor versions equal 5, as True or
-            // False, not the numbers themselves.
-            logBuilder.Append(string.Format("OSVersion Major = {0}{1}", (Environment.OSVersion.Version.Major == 5), Environment.NewLine));
-            logBuilder.Append(string.Format("OSVersion Minor = {0}{1}", (Environment.OSVersion.Version.Minor == 5), Environment.NewLine));
+            logBuilder.Append(string.Format("OSVersion Major = {0}{1}", Environment.OSVersion.Version.Major, Environment.NewLine));
+            logBuilder.Append(string.Format("OSVersion Minor = {0}{1}", Environment.OSVersion.Version.Minor, Environment.NewLine));
 
             // The device lines are appended after the header, one per line.
             string[] WDPSearchTxt = GetWDPSearchTxt();
@@ -264,26 +262,29 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
             }
 
 
-            // Any failure to build or send the mail is swallowed, so the user gets no feedback
-            // either way.
+            // A failure to build or send the mail is logged and shown to the user.
             try
             {
-                MailMessage mail = new MailMessage();
-                mail.From = new System.Net.Mail.MailAddress("report-sender@mailhost.example");
-                mail.To.Add("support@devteam.example");
-                mail.Subject = "USB Fiscal Printer Tool Report";
-                mail.Body = logBuilder.ToString();
-                mail.IsBodyHtml = true;
+                using (MailMessage mail = new MailMessage())
+                using (SmtpClient sclient = new SmtpClient("smtp.mailhost.example"))
+                {
+                    mail.From = new System.Net.Mail.MailAddress("report-sender@mailhost.example");
+                    mail.To.Add("support@devteam.example");
+                    mail.Subject = "USB Fiscal Printer Tool Report";
+                    mail.Body = logBuilder.ToString();
+                    mail.IsBodyHtml = false;
 
-                SmtpClient sclient = new SmtpClient("smtp.mailhost.example");
-                sclient.Port = 25;
-                sclient.Credentials = new System.Net.NetworkCredential("report-sender@mailhost.example", "<SMTP_PASSWORD>");
-                sclient.EnableSsl = true;
+                    sclient.Port = 25;
+                    // The account's password is a setting of App.config, not part of the program.
+                    sclient.Credentials = new System.Net.NetworkCredential("report-sender@mailhost.example", System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
+                    sclient.EnableSsl = true;
 
-                sclient.Send(mail);
+                    sclient.Send(mail);
+                }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Re6Cache.Current.GetTextElement("WarningMsg"), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -37,14 +37,15 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
         /// <param name="findStr"></param>
         private void FindControls(Control ctrl, ref List<Control> list, string findStr)
         {
-            Control[] find = ctrl.Controls.Find(findStr, true);
+            // Only the direct children are searched here; the recursion below goes deeper.
+            Control[] find = ctrl.Controls.Find(findStr, false);
             if (find != null)
             {
                 foreach (Control item in find)
                 {
-                    // Only ITranslatable controls are returned, so a plain control with a matching
-                    // name is never translated.
-                    if (item is ITranslatable)
+                    // Only ITranslatable controls whose Translatable flag is true are returned, so
+                    // a plain control with a matching name is never translated.
+                    if (item is ITranslatable && (item as ITranslatable).Translatable)
                         list.Add(item);
                 }
             }

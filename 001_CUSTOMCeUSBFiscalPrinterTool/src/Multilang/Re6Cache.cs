@@ -101,21 +101,20 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
             String appPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
             // Build the resource filename with it-IT as default language
             String resFilename = "";
-            // The it-IT file is tried first. When it exists it is used for every UI culture, so
-            // the culture-specific file is only reached when it-IT is missing. The last fallback
-            // is xx-XX.
+            // The current culture's file is tried first, then it-IT as default language. The
+            // last fallback is xx-XX.
             resFilename = appPath + "\\" + String.Format
                 ("{0}.re6.{1}.xml",
                 Re6Cache.Name,
-                "it-IT");
+                Re6Cache.culture);
             // If targhet file doesn't exists
             if (!File.Exists(resFilename))
             {
-                // Try with the current culture
+                // Try with it-IT as default language
                 resFilename = appPath + "\\" + String.Format
                     ("{0}.re6.{1}.xml",
                     Re6Cache.Name,
-                    Re6Cache.culture);
+                    "it-IT");
             }
             // If the file not exists
             if (!File.Exists(resFilename))
@@ -447,6 +446,7 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
             {
                 // Trace Exception
                 Trace.TraceError(
+                    "{0}: {1}",
                     MODULE_NAME,
                     e
                     );
