@@ -4,6 +4,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FiscalProjectWizard;
 using FiscalProjectWizard.Model;
@@ -90,6 +95,22 @@ namespace Tests
                 Assert.True(waitShown);
                 Assert.Equal("Fiscal Project Wizard", form.Text);
             }
+
+            // A wait dialog closed before its display came round on the window's thread never shows.
+            using (Form owner = new Form())
+            {
+                owner.Show();
+                WaitOperation operation = new WaitOperation();
+                bool shown = false;
+                UI.WithDialogs(() =>
+                {
+                    operation.Show(owner);
+                    operation.CloseDialog();
+                    Assert.True(UI.Pump(() => UI.Field<System.Threading.Thread>(operation, "showThread").Join(0)));
+                }, dialog => { shown |= dialog is WaitForm; dialog.Close(); });
+                operation.DisposeDialog();
+                Assert.False(shown);
+            }
         }
 
         [Fact]
@@ -112,6 +133,36 @@ namespace Tests
                     printer.Kill();
                 }
             }
+
+            // Two printers; the first answers the fiscal-ID question only during the second's turn.
+            using (UdpClient broadcast = new UdpClient(new IPEndPoint(IPAddress.Loopback, 15021)))
+            using (UdpClient first = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 15021)))
+            using (UdpClient second = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.3"), 15021)))
+            {
+                Task.Run(() =>
+                {
+                    IPEndPoint wizard = null;
+                    broadcast.Receive(ref wizard);
+                    Send(first, "<CE><FETHA><SRNUM><08><0A010100>", wizard);
+                    Send(second, "<CE><FETHA><SRNUM><08><0E010100>", wizard);
+                });
+                Task.Run(() =>
+                {
+                    IPEndPoint wizard = null;
+                    first.Receive(ref wizard);
+                    Thread.Sleep(GlobalConst.EthReadingTimeout + 1000);
+                    Send(first, "<CE><FETHA><MATRF><11><99MEY012345>", wizard);
+                });
+
+                Assert.Equal(new[] { "127.0.0.2:15021 99MEY012345", "127.0.0.3:15021 " },
+                    GenericTools.GetFiscalPrinterOnEthernet(IPAddress.Loopback).Select(p => p.ipAddress + " " + p.FiscalID));
+            }
+        }
+
+        private static void Send(UdpClient printer, string answer, IPEndPoint wizard)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(answer);
+            printer.Send(bytes, bytes.Length, wizard);
         }
 
         [Fact]
@@ -199,7 +250,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ParserRejectsAMissingIconOrABadRegReleaseAndKeepsOnlyLowerCaseImageFiles()
+        public void ParserRejectsAMissingIconOrABadRegReleaseAndKeepsOnlyImageFiles()
         {
             File.WriteAllText("ProjectFile.xml", ProjectFile.Replace(" icon='4'", ""));
             Assert.Throws<ArgumentNullException>(() => XMLProjectFileParser.GetProjectsFromXML(0));
@@ -215,7 +266,7 @@ namespace Tests
 
             DataProject[] projects = XMLProjectFileParser.GetProjectsFromXML(0);
             Assert.Equal(new[] { "0E01-0100", "0E01-0100", "0F01-0100" }, projects.Select(p => p.Serial));
-            Assert.Equal(3, projects[0].PreviewImages.Length);
+            Assert.Equal(4, projects[0].PreviewImages.Length);
             Assert.Equal(2, projects[1].RegisterVersion);
             Assert.Empty(XMLProjectFileParser.GetProjectsFromXML(1));
         }

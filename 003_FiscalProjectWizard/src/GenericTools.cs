@@ -118,8 +118,7 @@ namespace FiscalProjectWizard
                         try
                         {
                             // Replies here may come from any device on the network, not only the
-                            // one queried; the sender is not checked against the target before the
-                            // ID is stored.
+                            // one queried; the ID is stored on the printer that sent it.
                             inlen = s.ReceiveFrom(
                                         recvbuf, 1024,        // The received data.
                                         SocketFlags.None,    // No socket flags.
@@ -139,10 +138,8 @@ namespace FiscalProjectWizard
                             {
                                 // Extract registration number
                                 FiscalID = Encoding.ASCII.GetString(recvbuf).Substring(GlobalConst.UDP_ANSWER_PRINTER_MATRF.Length + 5, length);
-                                // The lambda reads prnCollection[i] on every test; == on EndPoint
-                                // compares references, so only the entry holding the same EndPoint
-                                // object is updated.
-                                var printers = prnCollection.Where(printer => printer.ipAddress == prnCollection[i].ipAddress);
+                                // The sender's endpoint picks the printer, as in the serial search.
+                                var printers = prnCollection.Where(printer => senderRemote.Equals(printer.ipAddress));
                                 foreach (var prnSet in printers)
                                 {
                                     prnSet.FiscalID = FiscalID;

@@ -13,6 +13,8 @@ namespace FiscalProjectWizard
 
         private WaitForm wait;
         private System.Threading.Thread showThread;
+        // Set by CloseDialog, so that a display still queued for the owner's thread shows nothing.
+        private bool closed;
 
         public void Show(Form owner)
         {
@@ -21,6 +23,7 @@ namespace FiscalProjectWizard
                 return;
             }
             wait = new WaitForm();
+            closed = false;
             wait.StartPosition = FormStartPosition.CenterParent;
 
             // A separate STA thread starts the display so Show returns at once instead of blocking
@@ -39,7 +42,7 @@ namespace FiscalProjectWizard
                 // with Invoke; a non-Form owner shows nothing.
                 ownerWin.Invoke((MethodInvoker)(() =>
                 {
-                    if (wait != null)
+                    if (wait != null && !closed)
                     {
                         wait.ShowDialog(ownerWin);
                     }
@@ -50,6 +53,7 @@ namespace FiscalProjectWizard
         private static readonly System.Object _locker = new System.Object();
         public void CloseDialog()
         {
+            closed = true;
             if (wait != null)
             {
                 wait.Close();

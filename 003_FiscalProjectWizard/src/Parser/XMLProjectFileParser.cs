@@ -150,18 +150,24 @@ namespace FiscalProjectWizard.Parser
 
                         //Get Main Preview Images
                         string[] filePaths;
-                        // Extension matching is case-sensitive, so "photo.PNG" is skipped.
+                        // Extension matching ignores case, so "photo.PNG" is kept too.
                         if (Directory.Exists(projectItem.Path + @"\View"))
-                            filePaths = Directory.GetFiles(projectItem.Path + @"\View", "*.*").Where(s => s.EndsWith(".png") || s.EndsWith(".jpg") || s.EndsWith(".bmp")).ToArray();
+                            filePaths = Directory.GetFiles(projectItem.Path + @"\View", "*.*").Where(s => s.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)).ToArray();
                         else
                             filePaths = new string[] { };
                         List<Image> previewImages = new List<Image>();
                         for (int filePathsIndex = 0; filePathsIndex < filePaths.Length; filePathsIndex++)
                         {
-                            // A file that is not a valid image throws OutOfMemoryException and
-                            // ends the whole call. GDI+ opens the path itself, so the backslashes
-                            // become this system's separator.
-                            previewImages.Add(Image.FromFile(filePaths[filePathsIndex].Replace('\\', Path.DirectorySeparatorChar)));
+                            // A file that is not a valid image throws OutOfMemoryException and is
+                            // skipped. GDI+ opens the path itself, so the backslashes become this
+                            // system's separator.
+                            try
+                            {
+                                previewImages.Add(Image.FromFile(filePaths[filePathsIndex].Replace('\\', Path.DirectorySeparatorChar)));
+                            }
+                            catch (OutOfMemoryException)
+                            {
+                            }
                         }
                         projectItem.PreviewImages = previewImages.ToArray();
                         //Add to Project Item
