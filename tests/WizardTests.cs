@@ -139,20 +139,21 @@ namespace Tests
             using (UdpClient first = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 15021)))
             using (UdpClient second = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.3"), 15021)))
             {
-                Task.Run(() =>
+                // Each on a thread of its own, so that none waits for the thread pool.
+                Task.Factory.StartNew(() =>
                 {
                     IPEndPoint wizard = null;
                     broadcast.Receive(ref wizard);
                     Send(first, "<CE><FETHA><SRNUM><08><0A010100>", wizard);
                     Send(second, "<CE><FETHA><SRNUM><08><0E010100>", wizard);
-                });
-                Task.Run(() =>
+                }, TaskCreationOptions.LongRunning);
+                Task.Factory.StartNew(() =>
                 {
                     IPEndPoint wizard = null;
                     first.Receive(ref wizard);
                     Thread.Sleep(GlobalConst.EthReadingTimeout + 1000);
                     Send(first, "<CE><FETHA><MATRF><11><99MEY012345>", wizard);
-                });
+                }, TaskCreationOptions.LongRunning);
 
                 Assert.Equal(new[] { "127.0.0.2:15021 99MEY012345", "127.0.0.3:15021 " },
                     GenericTools.GetFiscalPrinterOnEthernet(IPAddress.Loopback).Select(p => p.ipAddress + " " + p.FiscalID));
