@@ -262,7 +262,7 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
             }
 
 
-            // A failure to build or send the mail is logged and shown to the user.
+            // A failure to build or send the mail is shown to the user.
             try
             {
                 using (MailMessage mail = new MailMessage())

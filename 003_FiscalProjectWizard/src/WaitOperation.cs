@@ -13,8 +13,6 @@ namespace FiscalProjectWizard
 
         private WaitForm wait;
         private System.Threading.Thread showThread;
-        // Set by CloseDialog, so that a display still queued for the owner's thread shows nothing.
-        private bool closed;
 
         public void Show(Form owner)
         {
@@ -23,7 +21,6 @@ namespace FiscalProjectWizard
                 return;
             }
             wait = new WaitForm();
-            closed = false;
             wait.StartPosition = FormStartPosition.CenterParent;
 
             // A separate STA thread starts the display so Show returns at once instead of blocking
@@ -42,7 +39,9 @@ namespace FiscalProjectWizard
                 // with Invoke; a non-Form owner shows nothing.
                 ownerWin.Invoke((MethodInvoker)(() =>
                 {
-                    if (wait != null && !closed)
+                    // CloseDialog on a form not shown yet disposes it, so a display still queued
+                    // here after it shows nothing.
+                    if (wait != null && !wait.IsDisposed)
                     {
                         wait.ShowDialog(ownerWin);
                     }
@@ -53,7 +52,6 @@ namespace FiscalProjectWizard
         private static readonly System.Object _locker = new System.Object();
         public void CloseDialog()
         {
-            closed = true;
             if (wait != null)
             {
                 wait.Close();

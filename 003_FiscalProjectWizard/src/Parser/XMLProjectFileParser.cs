@@ -152,7 +152,7 @@ namespace FiscalProjectWizard.Parser
                         string[] filePaths;
                         // Extension matching ignores case, so "photo.PNG" is kept too.
                         if (Directory.Exists(projectItem.Path + @"\View"))
-                            filePaths = Directory.GetFiles(projectItem.Path + @"\View", "*.*").Where(s => s.EndsWith(".png", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase) || s.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase)).ToArray();
+                            filePaths = Directory.GetFiles(projectItem.Path + @"\View", "*.*").Where(s => new[] { ".png", ".jpg", ".bmp" }.Contains(Path.GetExtension(s), StringComparer.OrdinalIgnoreCase)).ToArray();
                         else
                             filePaths = new string[] { };
                         List<Image> previewImages = new List<Image>();
