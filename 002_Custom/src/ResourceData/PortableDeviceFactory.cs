@@ -15,10 +15,10 @@ namespace ResourceData
             // Client information passed to Open; all four values are set before the device is
             // opened.
             object obj = new PortableDeviceValuesClass();
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetStringValue(ref PropertyKeys.Ⴜ, DeviceFactory.Ⴅ(2075284862, deviceId, 7));
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႨ, 1u);
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႭ, 0u);
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ႭႠ, 1u);
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetStringValue(ref PropertyKeys.ClientName, DeviceFactory.LookUpString(2075284862, deviceId, 7));
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientMajorVersion, 1u);
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientMinorVersion, 0u);
+            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientRevision, 1u);
 
             PortableDeviceApiLib.PortableDeviceClass device = new PortableDeviceApiLib.PortableDeviceClass();
             // 52 XOR 3 is 55, so Open is called with deviceId and these values.

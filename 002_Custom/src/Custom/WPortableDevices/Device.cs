@@ -25,7 +25,7 @@ namespace Custom.WPortableDevices
         /// <summary>
         /// Escapes the regular expression characters of <c>text</c>.
         /// </summary>
-        internal static string Ⴜ<T0>(T0 text, int key1, char key2)
+        internal static string EscapeRegex<T0>(T0 text, int key1, char key2)
         where T0 : class
         {
             // Escapes only when the keys XOR to 18; otherwise returns null.

@@ -51,7 +51,7 @@ namespace Custom.WPortableDevices
         /// <summary>
         /// Replaces <c>oldValue</c> with <c>newValue</c> in <c>text</c>.
         /// </summary>
-        internal static string ႰႣ<T0, T1, T2>(T0 text, T1 oldValue, T2 newValue, int key1, int key2)
+        internal static string ReplaceText<T0, T1, T2>(T0 text, T1 oldValue, T2 newValue, int key1, int key2)
         where T0 : class
         where T1 : class
         where T2 : class

@@ -89,7 +89,7 @@ namespace Custom.WPortableDevices
 
                 if (offset != 0)
                 {
-                    DeviceFactory.ႥႤ<Array, Array>((byte[])obj, 0, buffer, offset, num, '\u0368', 838);
+                    DeviceFactory.CopyArray<Array, Array>((byte[])obj, 0, buffer, offset, num, '\u0368', 838);
                 }
             }
             finally
@@ -147,7 +147,7 @@ namespace Custom.WPortableDevices
             else
             {
                 obj = new byte[count];
-                DeviceFactory.ႥႤ<Array, Array>(buffer, offset, obj as byte[], 0, count, '\u00EB', 197);
+                DeviceFactory.CopyArray<Array, Array>(buffer, offset, obj as byte[], 0, count, '\u00EB', 197);
             }
 
             // A null pointer tells COM not to report the number of bytes written.

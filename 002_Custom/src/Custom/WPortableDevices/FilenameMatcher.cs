@@ -12,13 +12,13 @@ namespace Custom.WPortableDevices
         /// <inheritdoc cref = "IsMatch"/>
         public bool IsMatch(string filename, string pattern)
         {
-            string text = DeviceFactory.Ⴅ(2075284755, filename, 0) +
-                DeviceManager.ႰႣ<string, string, string>(DeviceManager.ႰႣ<string, string, string>(
-                    Device.Ⴜ<string>(pattern, 915, '\u0381'),
-                    DeviceFactory.Ⴅ(2075284767, null, 0),
-                     DeviceFactory.Ⴅ(2075284763, pattern, 1), 317, 270),
-                    DeviceFactory.Ⴅ(2075284740, pattern, 5),
-                     DeviceFactory.Ⴅ(2075284751, filename, 3), 516, 567) + DeviceFactory.Ⴅ(2075284750, filename, 6);
+            string text = DeviceFactory.LookUpString(2075284755, filename, 0) +
+                DeviceManager.ReplaceText<string, string, string>(DeviceManager.ReplaceText<string, string, string>(
+                    Device.EscapeRegex<string>(pattern, 915, '\u0381'),
+                    DeviceFactory.LookUpString(2075284767, null, 0),
+                     DeviceFactory.LookUpString(2075284763, pattern, 1), 317, 270),
+                    DeviceFactory.LookUpString(2075284740, pattern, 5),
+                     DeviceFactory.LookUpString(2075284751, filename, 3), 516, 567) + DeviceFactory.LookUpString(2075284750, filename, 6);
             // IgnoreCase makes matching case-insensitive; Singleline lets '.' also match a newline
             // in filename.
             bool isMatch = Regex.IsMatch(filename, text as string,

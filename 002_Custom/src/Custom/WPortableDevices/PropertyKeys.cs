@@ -12,21 +12,21 @@ namespace Custom.WPortableDevices
         /// <summary>
         /// Client name.
         /// </summary>
-        internal static PortableDeviceApiLib._tagpropertykey Ⴜ = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 2 };
+        internal static PortableDeviceApiLib._tagpropertykey ClientName = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 2 };
 
         /// <summary>
         /// Client major version.
         /// </summary>
-        internal static PortableDeviceApiLib._tagpropertykey ႭႨ = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 3 };
+        internal static PortableDeviceApiLib._tagpropertykey ClientMajorVersion = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 3 };
 
         /// <summary>
         /// Client minor version.
         /// </summary>
-        internal static PortableDeviceApiLib._tagpropertykey ႭႭ = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 4 };
+        internal static PortableDeviceApiLib._tagpropertykey ClientMinorVersion = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 4 };
 
         /// <summary>
         /// Client revision.
         /// </summary>
-        internal static PortableDeviceApiLib._tagpropertykey ႭႠ = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 5 };
+        internal static PortableDeviceApiLib._tagpropertykey ClientRevision = new PortableDeviceApiLib._tagpropertykey { fmtid = ClientInformation, pid = 5 };
     }
 }
