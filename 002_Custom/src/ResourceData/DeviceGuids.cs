@@ -20,10 +20,10 @@ namespace ResourceData
         /// </summary>
         static DeviceGuids()
         {
-            FirstGuid = new Guid(669180818u, (ushort)41233, (ushort)18656, (byte)171, (byte)12, (byte)225, (byte)119, (byte)5, (byte)160, (byte)95, (byte)133);
-            SecondGuid = new Guid(2582446432u, (ushort)6143, (ushort)19524, (byte)157, (byte)152, (byte)29, (byte)122, (byte)111, (byte)148, (byte)25, (byte)33);
-            ThirdGuid = new Guid(8773798u, (ushort)36148, (ushort)17879, (byte)188, (byte)92, (byte)68, (byte)126, (byte)89, (byte)199, (byte)61, (byte)72);
-            FourthGuid = new Guid(602954684, (short)5598, (short)19498, (byte)165, (byte)91, (byte)169, (byte)175, (byte)92, (byte)228, (byte)18, (byte)239);
+            FirstGuid = new Guid(669180818u, 41233, 18656, 171, 12, 225, 119, 5, 160, 95, 133);
+            SecondGuid = new Guid(2582446432u, 6143, 19524, 157, 152, 29, 122, 111, 148, 25, 33);
+            ThirdGuid = new Guid(8773798u, 36148, 17879, 188, 92, 68, 126, 89, 199, 61, 72);
+            FourthGuid = new Guid(602954684, 5598, 19498, 165, 91, 169, 175, 92, 228, 18, 239);
         }
     }
 }

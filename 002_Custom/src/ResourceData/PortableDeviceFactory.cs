@@ -14,16 +14,16 @@ namespace ResourceData
         {
             // Client information passed to Open; all four values are set before the device is
             // opened.
-            object obj = new PortableDeviceValuesClass();
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetStringValue(ref PropertyKeys.ClientName, DeviceFactory.LookUpString(2075284862, deviceId, 7));
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientMajorVersion, 1u);
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientMinorVersion, 0u);
-            ((PortableDeviceApiLib.IPortableDeviceValues)obj).SetUnsignedIntegerValue(ref PropertyKeys.ClientRevision, 1u);
+            PortableDeviceApiLib.IPortableDeviceValues clientInfo = (PortableDeviceApiLib.IPortableDeviceValues)new PortableDeviceValuesClass();
+            clientInfo.SetStringValue(ref PropertyKeys.ClientName, DeviceFactory.LookUpString(2075284862, deviceId, 7));
+            clientInfo.SetUnsignedIntegerValue(ref PropertyKeys.ClientMajorVersion, 1u);
+            clientInfo.SetUnsignedIntegerValue(ref PropertyKeys.ClientMinorVersion, 0u);
+            clientInfo.SetUnsignedIntegerValue(ref PropertyKeys.ClientRevision, 1u);
 
             PortableDeviceApiLib.PortableDeviceClass device = new PortableDeviceApiLib.PortableDeviceClass();
             // 52 XOR 3 is 55, so Open is called with deviceId and these values.
             DeviceStreamFactory.OpenDevice<PortableDeviceApiLib.PortableDeviceClass, string, PortableDeviceApiLib.IPortableDeviceValues>(
-                device, deviceId, (PortableDeviceApiLib.IPortableDeviceValues)obj, 52, '\u0003');
+                device, deviceId, clientInfo, 52, '\u0003');
 
             // Returned already opened; a failing Open raises a COM exception instead of reaching
             // here.

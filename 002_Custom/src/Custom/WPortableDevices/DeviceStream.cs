@@ -66,7 +66,7 @@ namespace Custom.WPortableDevices
         public override int Read(byte[] buffer, int offset, int count)
         {
             int num;
-            object obj;
+            byte[] obj;
             // COM fills the array from index zero, so only a zero offset lets the caller's buffer
             // be read into directly; otherwise a temporary array of count bytes is used.
             if (offset == 0)
@@ -83,13 +83,13 @@ namespace Custom.WPortableDevices
             IntPtr pcbRead = Marshal.AllocCoTaskMem(4);
             try
             {
-                comStream.Read(obj as byte[], count, pcbRead);
+                comStream.Read(obj, count, pcbRead);
                 // 444 XOR 0x1C6 is 122, so the count is read.
                 num = ReadPointerInt(pcbRead, 444, '\u01C6');
 
                 if (offset != 0)
                 {
-                    DeviceFactory.CopyArray<Array, Array>((byte[])obj, 0, buffer, offset, num, '\u0368', 838);
+                    DeviceFactory.CopyArray<Array, Array>(obj, 0, buffer, offset, num, '\u0368', 838);
                 }
             }
             finally
@@ -139,7 +139,7 @@ namespace Custom.WPortableDevices
         /// </summary>
         public override void Write(byte[] buffer, int offset, int count)
         {
-            object obj;
+            byte[] obj;
             if (offset == 0)
             {
                 obj = buffer;
@@ -147,11 +147,11 @@ namespace Custom.WPortableDevices
             else
             {
                 obj = new byte[count];
-                DeviceFactory.CopyArray<Array, Array>(buffer, offset, obj as byte[], 0, count, '\u00EB', 197);
+                DeviceFactory.CopyArray<Array, Array>(buffer, offset, obj, 0, count, '\u00EB', 197);
             }
 
             // A null pointer tells COM not to report the number of bytes written.
-            comStream.Write((byte[])obj, count, IntPtr.Zero);
+            comStream.Write(obj, count, IntPtr.Zero);
         }
 
 

@@ -69,7 +69,7 @@ namespace Custom.WPortableDevices
             // is raised.
             if (((key1 ^ key2) - 55) == 0)
             {
-                ((PortableDeviceApiLib.PortableDeviceClass)device).Open((string)(object)deviceId, (PortableDeviceApiLib.IPortableDeviceValues)clientInfo);
+                device.Open((string)(object)deviceId, clientInfo);
             }
         }
 

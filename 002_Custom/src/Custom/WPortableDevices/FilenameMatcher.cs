@@ -21,10 +21,8 @@ namespace Custom.WPortableDevices
                      DeviceFactory.LookUpString(2075284751, filename, 3), 516, 567) + DeviceFactory.LookUpString(2075284750, filename, 6);
             // IgnoreCase makes matching case-insensitive; Singleline lets '.' also match a newline
             // in filename.
-            bool isMatch = Regex.IsMatch(filename, text as string,
+            return Regex.IsMatch(filename, text,
                     RegexOptions.IgnoreCase | RegexOptions.Singleline);
-
-            return isMatch;
         }
 
 
@@ -42,7 +40,7 @@ namespace Custom.WPortableDevices
                 case 0:
                     return Marshal.SizeOf((object)value);
                 case 1:
-                    return Marshal.ReleaseComObject((object)value);
+                    return Marshal.ReleaseComObject(value);
                 default:
                     return key1;
             }
@@ -58,7 +56,7 @@ namespace Custom.WPortableDevices
             // Writes only when the keys XOR to 48.
             if (((key1 ^ key2) - 48) == 0)
             {
-                System.Console.WriteLine((object)value);
+                System.Console.WriteLine(value);
             }
         }
 
