@@ -44,7 +44,7 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
         /// Builds the same device report as the scan, as text lines for the mail report, with no
         /// VID filtering and no grid changes.
         /// </summary>
-        private string[] GetWDPSearchTxt()
+        private string[] GetWPDSearchTxt()
         {
 
             List<string> fulllog = new List<string>();
@@ -72,12 +72,12 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
                     fulllog.Add(device.Id);
 
                     // Detect USB communication Identity
-                    string lowReadingString = device.Id.ToUpper();
+                    string upperDeviceId = device.Id.ToUpper();
 
-                    if (lowReadingString.Contains(VID_SYMBOLIC_DESCRIPTOR) && lowReadingString.Contains(PID_SYMBOLIC_DESCRIPTOR))
+                    if (upperDeviceId.Contains(VID_SYMBOLIC_DESCRIPTOR) && upperDeviceId.Contains(PID_SYMBOLIC_DESCRIPTOR))
                     {
-                        string VID = lowReadingString.Substring(lowReadingString.IndexOf(VID_SYMBOLIC_DESCRIPTOR) + 4, 4);
-                        string PID = lowReadingString.Substring(lowReadingString.IndexOf(PID_SYMBOLIC_DESCRIPTOR) + 4, 4);
+                        string VID = upperDeviceId.Substring(upperDeviceId.IndexOf(VID_SYMBOLIC_DESCRIPTOR) + 4, 4);
+                        string PID = upperDeviceId.Substring(upperDeviceId.IndexOf(PID_SYMBOLIC_DESCRIPTOR) + 4, 4);
 
                         fulllog.Add("CUSTOM WDP -> vID: " + VID + "; pID: " + PID);
                     }
@@ -132,18 +132,18 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
                     this.DisplayMessage(device.Id);
 
                     // Detect USB communication Identity
-                    string lowReadingString = device.Id.ToUpper();
+                    string upperDeviceId = device.Id.ToUpper();
 
                     // Both descriptors must appear before any Substring call, so IDs without them
                     // are listed in the log but never reach the grid.
-                    if (lowReadingString.Contains(VID_SYMBOLIC_DESCRIPTOR) && lowReadingString.Contains(PID_SYMBOLIC_DESCRIPTOR))
+                    if (upperDeviceId.Contains(VID_SYMBOLIC_DESCRIPTOR) && upperDeviceId.Contains(PID_SYMBOLIC_DESCRIPTOR))
                     {
                         // The four characters after each descriptor are taken as the ID, skipping
                         // one separator; for "USB\VID_0DD4&PID_0205" this gives VID "0DD4" and PID
                         // "0205". An ID shorter than that throws and aborts the whole scan through
                         // the catch below.
-                        string VID = lowReadingString.Substring(lowReadingString.IndexOf(VID_SYMBOLIC_DESCRIPTOR) + 4, 4);
-                        string PID = lowReadingString.Substring(lowReadingString.IndexOf(PID_SYMBOLIC_DESCRIPTOR) + 4, 4);
+                        string VID = upperDeviceId.Substring(upperDeviceId.IndexOf(VID_SYMBOLIC_DESCRIPTOR) + 4, 4);
+                        string PID = upperDeviceId.Substring(upperDeviceId.IndexOf(PID_SYMBOLIC_DESCRIPTOR) + 4, 4);
 
                         // The match is exact and case-sensitive against the file lines, which must
                         // hold upper-case four-character VIDs with no spaces, since the ID was
@@ -254,11 +254,11 @@ namespace CUSTOM.CeUSBFiscalPrinterTool
             logBuilder.Append(string.Format("OSVersion Minor = {0}{1}", Environment.OSVersion.Version.Minor, Environment.NewLine));
 
             // The device lines are appended after the header, one per line.
-            string[] WDPSearchTxt = GetWDPSearchTxt();
+            string[] WPDSearchTxt = GetWPDSearchTxt();
 
-            for (int i = 0; i < WDPSearchTxt.Length; i++)
+            for (int i = 0; i < WPDSearchTxt.Length; i++)
             {
-                logBuilder.Append(WDPSearchTxt[i] + Environment.NewLine);
+                logBuilder.Append(WPDSearchTxt[i] + Environment.NewLine);
             }
 
 

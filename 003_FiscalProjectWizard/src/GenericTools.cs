@@ -94,7 +94,7 @@ namespace FiscalProjectWizard
                         {
                             // Only evrey printer once!
                             if (prnCollection.Where(prn => senderRemote.Equals(prn.ipAddress)).Count() < 1)
-                                prnCollection.Add(new Printer() { ConnectionEthernet = true, ConnectionUSB = false, ConnectionWDP = false, ipAddress = senderRemote, Serial = formattedSerial, ModelDescription = GetNameFromSerial(formattedSerial) });
+                                prnCollection.Add(new Printer() { ConnectionEthernet = true, ConnectionUSB = false, ConnectionWPD = false, ipAddress = senderRemote, Serial = formattedSerial, ModelDescription = GetNameFromSerial(formattedSerial) });
                         }
                     }
                 } // For the required number of ms
@@ -197,7 +197,7 @@ namespace FiscalProjectWizard
                     var dObj = new { Name = drive.Name, Label = volumeLabel.ToString(), Serial = string.Format("{0}-{1}", (serial >> 16).ToString("X4"), (serial & 0xFFFF).ToString("X4")), Flags = flags, FSName = fsName.ToString() };
                     if (FilterFiscalPrinterDiskID(dObj.Serial))
                     {
-                        prnCollection.Add(new Printer() { ConnectionEthernet = false, ConnectionUSB = true, ConnectionWDP = false, DiriverLetter = dObj.Name, Serial = dObj.Serial, ModelDescription = GetNameFromSerial(dObj.Serial) });
+                        prnCollection.Add(new Printer() { ConnectionEthernet = false, ConnectionUSB = true, ConnectionWPD = false, DriveLetter = dObj.Name, Serial = dObj.Serial, ModelDescription = GetNameFromSerial(dObj.Serial) });
                     }
                 }
             }
@@ -228,7 +228,7 @@ namespace FiscalProjectWizard
                     {
                         // Portable devices are matched by their display name, so the serial is
                         // derived back from that name; an unmatched name yields an empty serial.
-                        prnCollection.Add(new Printer() { ConnectionEthernet = false, ConnectionUSB = false, ConnectionWDP = true, ModelDescription = device.Name, Serial = GetSerialFromName(device.Name), WDPDevice = device });
+                        prnCollection.Add(new Printer() { ConnectionEthernet = false, ConnectionUSB = false, ConnectionWPD = true, ModelDescription = device.Name, Serial = GetSerialFromName(device.Name), WPDDevice = device });
                     }
                 }
             }

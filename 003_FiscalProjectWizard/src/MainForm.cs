@@ -54,7 +54,7 @@ namespace FiscalProjectWizard
         {
             foreach (Printer printer in printers)
             {
-                string connection = printer.ConnectionUSB ? printer.DiriverLetter
+                string connection = printer.ConnectionUSB ? printer.DriveLetter
                     : printer.ConnectionEthernet ? printer.ipAddress.ToString()
                     : "WPD";
                 this.listViewPrinters.Items.Add(new ListViewItem(new string[] { printer.ModelDescription, printer.Serial, connection, printer.FiscalID }));

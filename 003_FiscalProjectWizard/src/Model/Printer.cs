@@ -11,12 +11,12 @@ namespace FiscalProjectWizard.Model
     {
         public Boolean ConnectionEthernet { get; set; }
         public Boolean ConnectionUSB { get; set; }
-        public Boolean ConnectionWDP { get; set; }
+        public Boolean ConnectionWPD { get; set; }
         public EndPoint ipAddress { get; set; }
         public String Serial { get; set; }
         public String ModelDescription { get; set; }
         public String FiscalID { get; set; }
-        public String DiriverLetter { get; set; }
-        public IDevice WDPDevice { get; set; }
+        public String DriveLetter { get; set; }
+        public IDevice WPDDevice { get; set; }
     }
 }
