@@ -79,7 +79,7 @@ namespace FiscalProjectWizard
                                     ref senderRemote    // Get from any source.
                                     );
                     }
-                    catch (Exception ex) { /* NON FARE NIENTE ! */ }
+                    catch (Exception) { /* NON FARE NIENTE ! */ }
 
                     // Received something
                     if (inlen > 0 && Encoding.ASCII.GetString(recvbuf).StartsWith(GlobalConst.UDP_ANSWER_PRINTER_SRNUM))
@@ -125,7 +125,7 @@ namespace FiscalProjectWizard
                                         ref senderRemote    // Get from any source.
                                         );
                         }
-                        catch (Exception ex) { /* NON FARE NIENTE ! */ }
+                        catch (Exception) { /* NON FARE NIENTE ! */ }
 
                         // Received something
                         if (inlen > 0 && Encoding.ASCII.GetString(recvbuf).StartsWith(GlobalConst.UDP_ANSWER_PRINTER_MATRF))
@@ -182,11 +182,10 @@ namespace FiscalProjectWizard
                 var volumeLabel = new StringBuilder(256);
                 var fsName = new StringBuilder(256);
 
-                bool result = false;
                 // The size passed excludes one character of the 256-character buffer. Drives that
                 // are not ready, such as empty card readers, make the call return false and are
                 // skipped.
-                result = GetVolumeInformation(drive.Name, volumeLabel, (uint)volumeLabel.Capacity - 1,
+                bool result = GetVolumeInformation(drive.Name, volumeLabel, (uint)volumeLabel.Capacity - 1,
                             out serial, out serNumLength, out flags, fsName,
                                     (uint)fsName.Capacity - 1);
                 if (result)
@@ -232,7 +231,7 @@ namespace FiscalProjectWizard
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // NON FARE NULLA !
                 // Alcune stampanti/devices non riconosco la comunicazione MTP 

@@ -73,16 +73,13 @@ namespace CUSTOM.CeUSBFiscalPrinterTool.Multilang
                         list.Add(item);
                 }
             }
-            bool addItems;
             foreach (Control item in ctrl.Controls)
             {
                 // A child is descended into only when it has children of its own. Its direct
                 // ITranslatable children are then added on the next call.
-                int nC = item.Controls.Count;
                 if (item.Controls.Count > 0)
                 {
-                    addItems = true;
-                    GetControls(item, ref list, addItems);
+                    GetControls(item, ref list, true);
                 }
             }
         }
