@@ -19,7 +19,7 @@ namespace FiscalProjectWizard.Parser
         {
             // DTDs are parsed, but with no resolver no external entity or DTD file is fetched.
             XmlReaderSettings settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, XmlResolver = null };
-            using (XmlReader reader = XmlReader.Create("ProjectFile.xml", settings))
+            using (XmlReader reader = XmlReader.Create(GlobalConst.PROJECT_FILE_NAME, settings))
             {
                 return XElement.Load(reader);
             }
@@ -32,22 +32,22 @@ namespace FiscalProjectWizard.Parser
         internal static DataProject GetProjectPath(string factoryID, string serial, string projectType)
         {
             DataProject result = new DataProject();
-            if (File.Exists("ProjectFile.xml"))
+            if (File.Exists(GlobalConst.PROJECT_FILE_NAME))
             {
                 XElement xmlFile = LoadProjectFile();
-                var query1 = from node in xmlFile.Elements("FactoryID")
+                var query1 = from node in xmlFile.Elements(GlobalConst.NODE_FACTORYID)
                              where (string)node.Attribute("value") == factoryID
                              select node;
 
-                var query2 = from node in query1.Elements("PrinterSerial")
+                var query2 = from node in query1.Elements(GlobalConst.NODE_SERIAL)
                              where (string)node.Attribute("value") == serial
                              select node;
 
-                var query3 = from node in query2.Elements("ProjectType")
+                var query3 = from node in query2.Elements(GlobalConst.NODE_PRJTYPE)
                              where (string)node.Attribute("value") == projectType
                              select node;
 
-                var query4 = from node in query3.Elements("Folder")
+                var query4 = from node in query3.Elements(GlobalConst.NODE_FOLDER)
                              select new
                              {
                                  FolderPath = node.Value
@@ -55,7 +55,7 @@ namespace FiscalProjectWizard.Parser
 
                 // Every RegRelease under the match is converted when materialised, so one
                 // non-numeric value throws FormatException even if it is not the first.
-                var query5 = from node in query3.Elements("RegRelease")
+                var query5 = from node in query3.Elements(GlobalConst.NODE_REGISTER_REL)
                              select new
                              {
                                  RegisterReleaseVersion = Convert.ToInt32(node.Value)
@@ -83,16 +83,16 @@ namespace FiscalProjectWizard.Parser
         {
 
             List<DataProject> projects = new List<DataProject>();
-            if (File.Exists("ProjectFile.xml"))
+            if (File.Exists(GlobalConst.PROJECT_FILE_NAME))
             {
                 XElement xmlFile = LoadProjectFile();
                 // The int cast throws if any FactoryID lacks a numeric "value", even one belonging
                 // to another factory.
-                var query1 = from node in xmlFile.Elements("FactoryID")
+                var query1 = from node in xmlFile.Elements(GlobalConst.NODE_FACTORYID)
                              where (int)node.Attribute("value") == factoryID
                              select node;
 
-                var query2 = from node in query1.Elements("PrinterSerial")
+                var query2 = from node in query1.Elements(GlobalConst.NODE_SERIAL)
                              select node;
 
                 foreach (var item1 in query2)
@@ -102,7 +102,7 @@ namespace FiscalProjectWizard.Parser
                     int IconType = (int)item1.Attribute("icon");
 
                     //Projects within the printer serial
-                    var query3 = from node in item1.Elements("ProjectType")
+                    var query3 = from node in item1.Elements(GlobalConst.NODE_PRJTYPE)
                                  select node;
 
                     // One DataProject is made per ProjectType, and all projects of a printer share
@@ -111,19 +111,19 @@ namespace FiscalProjectWizard.Parser
                     {
                         int ProjectType = (int)item2.Attribute("value");
 
-                        var query4 = from node in item2.Elements("Folder")
+                        var query4 = from node in item2.Elements(GlobalConst.NODE_FOLDER)
                                      select new
                                      {
                                          FolderPath = node.Value
                                      };
 
-                        var query5 = from node in item2.Elements("RegRelease")
+                        var query5 = from node in item2.Elements(GlobalConst.NODE_REGISTER_REL)
                                      select new
                                      {
                                          RegisterReleaseVersion = Convert.ToInt32(node.Value)
                                      };
 
-                        var query6 = from node in item2.Elements("PrevText")
+                        var query6 = from node in item2.Elements(GlobalConst.NODE_PREVIEW_TEXT)
                                      select new
                                      {
                                          PreviewText = node.Value
@@ -137,7 +137,7 @@ namespace FiscalProjectWizard.Parser
                         {
                             // Folder "Alpha" becomes ".\Projects\Alpha", also relative to the
                             // working directory.
-                            projectItem.Path = String.Format(@".\Projects\{0}", query4.ToArray()[0].FolderPath);
+                            projectItem.Path = String.Format(GlobalConst.PROJECT_PATH_ROOT_DIR, query4.ToArray()[0].FolderPath);
                         }
 
                         if (query5.ToArray().Count() > 0)
